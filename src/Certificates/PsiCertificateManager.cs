@@ -25,7 +25,7 @@ namespace Dorvafen.ScriptExchange.Common.Certificates
 
         /// <summary>
         /// Loads the key store through the platform's loader, so a wrong password or a missing file
-        /// fails as it fails and each certificate comes with its private key. Mono's loader keeps
+        /// fails as it fails and a certificate with a private key comes with it. Mono's loader keeps
         /// only one certificate of the file, so the others are added from the file's certificate
         /// bags.
         /// </summary>
