@@ -38,7 +38,7 @@ namespace Dorvafen.ScriptExchange.Common.Tests
             }
             finally
             {
-                RemoveFromStore(StoreName.My, certificateC);
+                RemoveFromStore(StoreName.My, ThumbprintC);
             }
 
             Assert.Equal(ThumbprintC, found.Thumbprint);
@@ -138,11 +138,6 @@ namespace Dorvafen.ScriptExchange.Common.Tests
             store.Open(OpenFlags.ReadWrite);
             store.Add(certificate);
             store.Close();
-        }
-
-        static void RemoveFromStore(StoreName storeName, X509Certificate2 certificate)
-        {
-            RemoveFromStore(storeName, certificate.Thumbprint);
         }
 
         /// <summary>
