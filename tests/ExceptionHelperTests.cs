@@ -122,17 +122,17 @@ namespace Dorvafen.ScriptExchange.Common.Tests
             EPrescriptionNotificationResponse notification = new EPrescriptionNotificationResponse { OperationResult = new OperationResult() };
             EPrescriptionThirdPartyResponse thirdParty = new EPrescriptionThirdPartyResponse { OperationResult = new OperationResult() };
 
-            ExceptionHelper.SetOperationError(ref header, "E00012");
-            ExceptionHelper.SetOperationError(ref prescription, "E00012");
-            ExceptionHelper.SetOperationError(ref notification, "E00012");
-            ExceptionHelper.SetOperationError(ref thirdParty, "E00012");
+            ExceptionHelper.SetOperationError(ref header, "E00004");
+            ExceptionHelper.SetOperationError(ref prescription, "E00004");
+            ExceptionHelper.SetOperationError(ref notification, "E00004");
+            ExceptionHelper.SetOperationError(ref thirdParty, "E00004");
 
             foreach (OperationResult result in new[] { header.OperationResult, prescription.OperationResult, notification.OperationResult, thirdParty.OperationResult })
             {
                 Assert.Equal(OperationResultType.Error, result.Status);
                 OperationError error = Assert.Single(result.ErrorList);
-                Assert.Equal("E00012", error.ErrorCode);
-                Assert.Equal("Earliest effective date must not occur later than latest effective date.", error.ErrorMessage);
+                Assert.Equal("E00004", error.ErrorCode);
+                Assert.Equal("Field '{0}' exceeds maximum size of {1} characters.", error.ErrorMessage);
             }
         }
 

@@ -153,11 +153,11 @@ namespace Dorvafen.ScriptExchange.Common.Utilities
             }
             else
             {
-                if (errorInfo != null)
+                if (errorInfo != null && errorInfo.Length > 0)
                 {
-                    // The resource text must contain placeholders that match errorInfo. A
+                    // When values are given, the resource text is formatted with them. A
                     // placeholder index beyond errorInfo makes string.Format throw a
-                    // FormatException.
+                    // FormatException; without values the text is kept as it stands.
                     errorMessage = string.Format(errorMessage, errorInfo);
                 }
             }
