@@ -3,6 +3,8 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
+using System.Threading;
+using System.Threading.Tasks;
 using Dorvafen.ScriptExchange.Common.Certificates;
 using Xunit;
 
@@ -43,6 +45,21 @@ namespace Dorvafen.ScriptExchange.Common.Tests
 
             Assert.Equal(ThumbprintC, found.Thumbprint);
             Assert.Same(found, CertificateManager.GetCertificate(ThumbprintC, StoreName.My, StoreLocation.LocalMachine));
+            Assert.Null(CertificateManager.GetCertificate(ThumbprintD, StoreName.My, StoreLocation.LocalMachine));
+        }
+
+        [Fact]
+        public void GetCertificate_LoadsAKeyStoreCertificateOnce_WhenThreadsAskForItTogether()
+        {
+            Barrier barrier = new Barrier(8);
+            Task<X509Certificate2>[] lookups = Enumerable.Range(0, 8).Select(i => Task.Factory.StartNew(() =>
+            {
+                barrier.SignalAndWait();
+                return CertificateManager.GetCertificate(ThumbprintB, DataFile("b.pfx"), Password);
+            }, TaskCreationOptions.LongRunning)).ToArray();
+
+            X509Certificate2[] found = lookups.Select(t => t.Result).ToArray();
+            Assert.All(found, c => Assert.Same(found[0], c));
         }
 
         [Fact]
@@ -54,6 +71,7 @@ namespace Dorvafen.ScriptExchange.Common.Tests
             X509Certificate2 certificateA = CertificateManager.GetCertificate(ThumbprintA.ToLower(), DataFile("keystore.pfx"), Password);
             Assert.Equal("CN=Dorvafen Test A", certificateA.Subject);
             Assert.True(certificateA.HasPrivateKey);
+            Assert.Null(CertificateManager.GetCertificate(ThumbprintD, DataFile("keystore.pfx"), Password));
 
             Assert.ThrowsAny<CryptographicException>(() => CertificateManager.GetPKICertificates(DataFile("keystore.pfx"), "wrong-password"));
         }

@@ -20,6 +20,11 @@ namespace Dorvafen.ScriptExchange.Common.Certificates
         /// </summary>
         private static Dictionary<string, X509Certificate2> _certificates;
         /// <summary>
+        /// Held while the cache is read, loaded and added to, so threads that ask for the same
+        /// thumbprint together load it once and add it once.
+        /// </summary>
+        private static readonly object _certificatesLock = new object();
+        /// <summary>
         /// Created on first access and never cleared, so a cached certificate stays in use until
         /// the process restarts.
         /// </summary>
@@ -79,35 +84,42 @@ namespace Dorvafen.ScriptExchange.Common.Certificates
 
             X509Certificate2 certificate;
 
-            var certQuery = from c in Certificates
-                            where c.Key == thumbprint
-                            select c;
-
-            // On a miss, load from the requested store and cache the result under its own
-            // normalised thumbprint.
-            if (certQuery.Count() == 0)
+            lock (_certificatesLock)
             {
-                switch (storeType)
+                var certQuery = from c in Certificates
+                                where c.Key == thumbprint
+                                select c;
+
+                // On a miss, load from the requested store and cache what it finds under its own
+                // normalised thumbprint.
+                if (certQuery.Count() == 0)
                 {
-                    case CertificateStoreType.PKIStore:
-                        certificate = PKICertificateManager.GetCertificateFromPKIStore(thumbprint, pkiStorePath, pkiStorePassword);
-                        break;
+                    switch (storeType)
+                    {
+                        case CertificateStoreType.PKIStore:
+                            certificate = PKICertificateManager.GetCertificateFromPKIStore(thumbprint, pkiStorePath, pkiStorePassword);
+                            break;
 
-                    case CertificateStoreType.WindowsStore:
-                        certificate = WindowsCertificateManager.GetCertificateFromWindowsStore(thumbprint, windowsStoreName.Value, windowsStoreLocation.Value);
-                        break;
+                        case CertificateStoreType.WindowsStore:
+                            certificate = WindowsCertificateManager.GetCertificateFromWindowsStore(thumbprint, windowsStoreName.Value, windowsStoreLocation.Value);
+                            break;
 
-                    default:
-                        certificate = null;
-                        break;
+                        default:
+                            certificate = null;
+                            break;
+                    }
+                    // The key comes from the loaded certificate, not from the argument, and is
+                    // normalised the same way the lookup key is. A thumbprint that the store does not
+                    // hold gives null, which is returned and not cached.
+                    if (certificate != null)
+                    {
+                        Certificates.Add(FormatThumbprint(certificate.Thumbprint), certificate);
+                    }
                 }
-                // The key comes from the loaded certificate, not from the argument, and is
-                // normalised the same way the lookup key is.
-                Certificates.Add(FormatThumbprint(certificate.Thumbprint), certificate);
-            }
-            else
-            {
-                certificate = certQuery.First().Value;
+                else
+                {
+                    certificate = certQuery.First().Value;
+                }
             }
             return certificate;
         }
