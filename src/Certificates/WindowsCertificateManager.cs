@@ -140,8 +140,10 @@ namespace Dorvafen.ScriptExchange.Common.Certificates
 
             mycertStore.Open(OpenFlags.ReadWrite);
             // PersistKeySet keeps the private key after the certificate object is released, so the
-            // installed certificate stays usable. Exportable lets the key be exported again later.
-            cert = new X509Certificate2(certificateFileName, password, X509KeyStorageFlags.Exportable | X509KeyStorageFlags.PersistKeySet);
+            // installed certificate stays usable. MachineKeySet keeps it in the machine's key store,
+            // as the store is LocalMachine's, so other accounts and services can use it.
+            // Exportable lets the key be exported again later.
+            cert = new X509Certificate2(certificateFileName, password, X509KeyStorageFlags.Exportable | X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.PersistKeySet);
             mycertStore.Add(cert);
             mycertStore.Close();
 
