@@ -48,11 +48,12 @@ namespace Dorvafen.ScriptExchange.Common {
         }
         
         /// <summary>
-        ///   Looks up the localized private key password.
+        ///   Looks up the private key password in the config's appSettings, so that it is not
+        ///   shipped in the assembly's resources.
         /// </summary>
         public static string CertificateVersioningService_PrivateKeyPassword {
             get {
-                return ResourceManager.GetString("CertificateVersioningService_PrivateKeyPassword", resourceCulture);
+                return global::System.Configuration.ConfigurationManager.AppSettings["CertificateVersioningService_PrivateKeyPassword"];
             }
         }
     }

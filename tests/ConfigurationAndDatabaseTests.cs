@@ -20,6 +20,13 @@ namespace Dorvafen.ScriptExchange.Common.Tests
         }
 
         [Fact]
+        public void PrivateKeyPassword_ComesFromAppSettings_AndNotFromTheAssembly()
+        {
+            Assert.Equal("password-from-config", GlobalConstants.CertificateVersioningService_PrivateKeyPassword);
+            Assert.Null(GlobalConstants.ResourceManager.GetString("CertificateVersioningService_PrivateKeyPassword"));
+        }
+
+        [Fact]
         public void GetDatabase_RunsParameterisedStatementsOnTheConfiguredDatabase()
         {
             File.Delete("scriptexchange-tests.db");
