@@ -37,7 +37,7 @@ namespace Dorvafen.ScriptExchange.Common.Certificates
                     _certificates = new Dictionary<string, X509Certificate2>();
                 }
 
-                return _certificates ;
+                return _certificates;
             }
         }
 

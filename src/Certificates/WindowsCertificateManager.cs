@@ -55,7 +55,7 @@ namespace Dorvafen.ScriptExchange.Common.Certificates
             // Loading from a file without a password reads the public certificate only.
             X509Certificate2 cert = new X509Certificate2(certificateFileName);
             mycertStore.Add(cert);
-            mycertStore.Close();;
+            mycertStore.Close();
         }
 
         static X509Store GetDefaultCertificateStore(int storeName)
