@@ -78,7 +78,7 @@ namespace Dorvafen.ScriptExchange.Common.Certificates
 
             // keep the ones with a private key
             // order by expiry descending
-            X509Certificate2Collection privatecashedcertificates = new X509Certificate2Collection();
+            X509Certificate2Collection privatecertificates = new X509Certificate2Collection();
 
             foreach (X509Certificate2 certificate in validcertificates)
             {
@@ -86,28 +86,28 @@ namespace Dorvafen.ScriptExchange.Common.Certificates
                 {
                     // This is an insertion sort on NotAfter in descending order. The first match
                     // seeds the list.
-                    if (privatecashedcertificates.Count == 0)
-                        privatecashedcertificates.Add(certificate);
+                    if (privatecertificates.Count == 0)
+                        privatecertificates.Add(certificate);
                     else
                     {
-                        int count = privatecashedcertificates.Count;
-                        X509Certificate2 lastcertificate = privatecashedcertificates[count - 1];
+                        int count = privatecertificates.Count;
+                        X509Certificate2 lastcertificate = privatecertificates[count - 1];
 
                         // An expiry earlier than the last entry goes straight to the end, which
                         // skips the scan.
                         if (certificate.NotAfter < lastcertificate.NotAfter)
-                            privatecashedcertificates.Add(certificate);
+                            privatecertificates.Add(certificate);
                         else
                         {
                             // Otherwise the certificate is inserted before the first entry that
                             // expires at the same time or earlier. With existing expiries [2030,
                             // 2026], a 2028 certificate lands at index 1, and a second 2030
                             // certificate lands at index 0, ahead of the equal one.
-                            for (int i = 0; i < privatecashedcertificates.Count; i++)
+                            for (int i = 0; i < privatecertificates.Count; i++)
                             {
-                                if (certificate.NotAfter >= privatecashedcertificates[i].NotAfter)
+                                if (certificate.NotAfter >= privatecertificates[i].NotAfter)
                                 {
-                                    privatecashedcertificates.Insert(i, certificate);
+                                    privatecertificates.Insert(i, certificate);
                                     break;
                                 }
                             }
@@ -115,7 +115,7 @@ namespace Dorvafen.ScriptExchange.Common.Certificates
                     }
                 }
             }
-            return privatecashedcertificates;
+            return privatecertificates;
         }
 
         #endregion METHODS
